@@ -107,7 +107,7 @@ typedef PropertyBuilder PropertyBuilderVTFx;
 typedef PropertyBuilder PropertyBuilderPlot2d;
 
 #define ADD_FROM(Class, name, param) \
-  EXPORT void Class##_##name(Class* self, StandInObject* param) { if (given(param, #param)) self->add(#param, param->text); }
+  EXPORT void Class##_##name(Class* self, StandInObject* param) { if (given(param, #param)) self->add(#name, param->text); }
 #define ADD_NUMBER(name, Type) \
   EXPORT void PropertyBuilderVTFx_##name(PropertyBuilderVTFx* self, Type n) { self->add(#name, str(n)); }
 
