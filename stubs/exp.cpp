@@ -44,7 +44,7 @@ static std::string flag(int on) { return on ? "true" : "false"; }
 // A collection's lines as one value.
 static std::string oneLine(std::string text) {
   while (!text.empty() && text.back() == '\n') text.pop_back();
-  for (char& c : text) if (c == '\n') c = ';';
+  for (size_t i; (i = text.find('\n')) != std::string::npos;) text.replace(i, 1, "; ");
   return text;
 }
 
