@@ -207,7 +207,7 @@ static int saveTo(ExportVTFx* self, StandInObject* fileName, bool append) {
   self->lastMemoryFile = 0;
   return true;
 }
-static int saveTo(ExportVTFx* self, StandInObject* vtfxMemoryFile, bool append, int) {
+static int saveToMemory(ExportVTFx* self, StandInObject* vtfxMemoryFile, bool append) {
   if (!given(vtfxMemoryFile, "vtfxMemoryFile")) return false;
   vtfxMemoryFile->text = (append ? vtfxMemoryFile->text : "") + self->record.text();
   self->lastFile.clear();
@@ -216,8 +216,8 @@ static int saveTo(ExportVTFx* self, StandInObject* vtfxMemoryFile, bool append, 
 }
 EXPORT int ExportVTFx_saveCase__SWIG_0(ExportVTFx* self, StandInObject* fileName) { return saveTo(self, fileName, false); }
 EXPORT int ExportVTFx_appendCase__SWIG_0(ExportVTFx* self, StandInObject* fileName) { return saveTo(self, fileName, true); }
-EXPORT int ExportVTFx_saveCase__SWIG_1(ExportVTFx* self, StandInObject* vtfxMemoryFile) { return saveTo(self, vtfxMemoryFile, false, 0); }
-EXPORT int ExportVTFx_appendCase__SWIG_1(ExportVTFx* self, StandInObject* vtfxMemoryFile) { return saveTo(self, vtfxMemoryFile, true, 0); }
+EXPORT int ExportVTFx_saveCase__SWIG_1(ExportVTFx* self, StandInObject* vtfxMemoryFile) { return saveToMemory(self, vtfxMemoryFile, false); }
+EXPORT int ExportVTFx_appendCase__SWIG_1(ExportVTFx* self, StandInObject* vtfxMemoryFile) { return saveToMemory(self, vtfxMemoryFile, true); }
 EXPORT void ExportVTFx_close(ExportVTFx* self) {
   if (self->lastMemoryFile) self->lastMemoryFile->text += "end\n";
   else if (!self->lastFile.empty()) writeFile(self->lastFile, "end\n", true);
